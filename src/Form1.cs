@@ -27,6 +27,14 @@ namespace Get_System_Info
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(800, 450);
             this.Text = "Form1";
+            this.Icon = IconCreator.CreateRJ45IconForApp();
+            this.HelpRequested += Form1_HelpRequested;
+        }
+
+        private void Form1_HelpRequested(object? sender, HelpEventArgs hlpevent)
+        {
+            using var about = new AboutForm();
+            about.ShowDialog(this);
         }
     }
 }
