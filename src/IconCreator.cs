@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Runtime.InteropServices;
 
 namespace Get_System_Info
 {
@@ -133,7 +134,15 @@ namespace Get_System_Info
         {
             using var bitmap = CreateRJ45Icon(32);
             var hIcon = bitmap.GetHicon();
-            return (Icon)Icon.FromHandle(hIcon).Clone();
+            using var handleIcon = Icon.FromHandle(hIcon);
+            var icon = (Icon)handleIcon.Clone();
+            // The clone owns its own copy; the handle from GetHicon must be freed on Windows.
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                DestroyIcon(hIcon);
+            return icon;
         }
+        
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
     }
 }
