@@ -114,8 +114,8 @@ namespace Get_System_Info
                     writer.Write((byte)0); // Reserved
                     writer.Write((short)1); // Color planes
                     writer.Write((short)32); // Bits per pixel
-                    writer.Write((int)imageData[i].Length); // Image data size
-                    writer.Write((int)dataOffset); // Image data offset
+                    writer.Write(imageData[i].Length); // Image data size
+                    writer.Write(dataOffset); // Image data offset
                     
                     // Offsets accumulate in entry order, so the data below must be written in that
                     // same order.
